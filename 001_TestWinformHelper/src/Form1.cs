@@ -18,14 +18,14 @@ namespace TestWinformHelper {
 			try {
 				DAO<Contact> dao = null;
 				try {
-					dao = new DAO<Contact>("data source=.;initial catalog=AdventureWorks;user id=adworks;password=<password>", DatabaseType.SqlServer);
+					dao = new DAO<Contact>("data source=.;initial catalog=AdventureWorks;user id=adworks;password=<password>", DatabaseType.MsSQL);
 				} catch {
 				}
 				// This runs even when the first attempt succeeded, so a working SQLEXPRESS
 				// connection replaces it. If both constructors throw, dao stays null and FindById
 				// throws into the outer handler.
 				try {
-					dao = new DAO<Contact>("data source=.\\SQLEXPRESS;initial catalog=AdventureWorks;user id=adworks;password=<password>", DatabaseType.SqlServer);
+					dao = new DAO<Contact>("data source=.\\SQLEXPRESS;initial catalog=AdventureWorks;user id=adworks;password=<password>", DatabaseType.MsSQL);
 				} catch {
 				}
 

@@ -61,6 +61,15 @@ namespace Normal
 
             if (_providerName.Equals("FirebirdSql.Data.FirebirdClient"))
                 _databaseType = DatabaseType.Firebird;
+
+            try
+            {
+                _factory = DbProviderFactories.GetFactory(_providerName);
+            }
+            catch
+            {
+                throw new ArgumentException("The provider " + _providerName + " is not installed");
+            }
         }
 
         public DAO(String ConnectionString, DatabaseType databaseType)
@@ -118,6 +127,15 @@ namespace Normal
                     break;
                 default:
                     break;
+            }
+
+            try
+            {
+                _factory = DbProviderFactories.GetFactory(_providerName);
+            }
+            catch
+            {
+                throw new ArgumentException("The provider " + _providerName + " is not installed");
             }
         }
 
@@ -719,7 +737,7 @@ namespace Normal
             }
 
             if (insertFoundField)
-                sbSql = sbSql.Remove(sbSql.Length - 4, 4);
+                sbSql = sbSql.Remove(sbSql.Length - 2 - Environment.NewLine.Length, 2 + Environment.NewLine.Length);
 
         }
 
@@ -1019,7 +1037,7 @@ namespace Normal
             }
 
             if (insertFoundField)
-                sbSql = sbSql.Remove(sbSql.Length - 4, 4);
+                sbSql = sbSql.Remove(sbSql.Length - 2 - Environment.NewLine.Length, 2 + Environment.NewLine.Length);
         }
 
         protected void GetSqlUpdate(Type Clazz, StringBuilder sbSql)
@@ -1038,7 +1056,7 @@ namespace Normal
             }
 
             if (updateFoundField)
-                sbSql = sbSql.Remove(sbSql.Length - 4, 4);
+                sbSql = sbSql.Remove(sbSql.Length - 2 - Environment.NewLine.Length, 2 + Environment.NewLine.Length);
         }
 
         protected void FillParameters(DbCommand cmdReferred, T ObjectReferred, bool DoNotIncludeId)

@@ -1,0 +1,42 @@
+/*
+ * The tests' own entity classes, for what the AdventureWorks mappings of 001 lack: AutoNumber keys
+ * of each strategy, and MarshalByRefObject entities with a List property and a [Table]-typed
+ * property, which DAO loads lazily. Property, column, class and table names differ on purpose.
+ */
+namespace NormalTests {
+	using System;
+	using System.Collections.Generic;
+	using Normal;
+
+	[Table(TableName = "authors")]
+	public class Author : MarshalByRefObject {
+		[Id(Name = "AUTHOR_ID"), AutoNumber(Strategy = AutoNumberStrategy.Native)]
+		public int Key { get; set; }
+
+		[Column(Name = "AUTHOR_NAME", Required = true, MsgRequired = "An author needs a name")]
+		public string FullName { get; set; }
+
+		public List<Book> Books { get; set; }
+	}
+
+	[Table(TableName = "books")]
+	public class Book : MarshalByRefObject {
+		[Id(Name = "BOOK_ID"), AutoNumber(Strategy = AutoNumberStrategy.Increment)]
+		public int Number { get; set; }
+
+		[Column(Name = "BOOK_TITLE", Required = true)]
+		public string Title { get; set; }
+
+		[Column(Name = "BOOK_AUTHOR")]
+		public Author Writer { get; set; }
+	}
+
+	[Table(TableName = "tags")]
+	public class Tag {
+		[Id(Name = "TAG_ID"), AutoNumber(Strategy = AutoNumberStrategy.Sequence)]
+		public int Code { get; set; }
+
+		[Column(Name = "TAG_LABEL")]
+		public string Label { get; set; }
+	}
+}

@@ -1,0 +1,36 @@
+-- The tests' own MariaDB database, user and tables, for DAO over MySQL and through the SQL
+-- Server stand-in. Loaded by scripts/setup.sh; safe to load again.
+CREATE DATABASE IF NOT EXISTS NormalTests;
+CREATE DATABASE IF NOT EXISTS HumanResources;
+CREATE DATABASE IF NOT EXISTS Sales;
+CREATE USER IF NOT EXISTS 'normaltest'@'localhost' IDENTIFIED BY 'normaltest';
+CREATE USER IF NOT EXISTS 'normaltest'@'127.0.0.1' IDENTIFIED BY 'normaltest';
+GRANT ALL ON NormalTests.* TO 'normaltest'@'localhost', 'normaltest'@'127.0.0.1';
+GRANT ALL ON HumanResources.* TO 'normaltest'@'localhost', 'normaltest'@'127.0.0.1';
+GRANT ALL ON Sales.* TO 'normaltest'@'localhost', 'normaltest'@'127.0.0.1';
+
+CREATE TABLE IF NOT EXISTS HumanResources.Department (
+  DepartmentID smallint NOT NULL,
+  Name varchar(50) NOT NULL,
+  GroupName varchar(50) NOT NULL,
+  ModifiedDate datetime NOT NULL,
+  PRIMARY KEY (DepartmentID, Name)
+);
+CREATE TABLE IF NOT EXISTS Sales.Currency (
+  CurrencyCode char(3) NOT NULL PRIMARY KEY,
+  Name varchar(50) NOT NULL,
+  ModifiedDate datetime NOT NULL
+);
+CREATE TABLE IF NOT EXISTS NormalTests.authors (
+  AUTHOR_ID int NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  AUTHOR_NAME varchar(50) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS NormalTests.books (
+  BOOK_ID int NOT NULL PRIMARY KEY,
+  BOOK_TITLE varchar(100) NOT NULL,
+  BOOK_AUTHOR int NULL
+);
+CREATE TABLE IF NOT EXISTS NormalTests.tags (
+  TAG_ID int NOT NULL PRIMARY KEY,
+  TAG_LABEL varchar(50) NULL
+);
