@@ -93,7 +93,43 @@ namespace Normal
         public T FillObject(Form _form)
         {
             T pRet = Activator.CreateInstance<T>();
+            List<Control> lstControls = new List<Control>();
+            GetElegibleFields(lstControls, _form.Controls);
+            foreach (PropertyInfo pi in pRet.GetType().GetProperties())
+            {
+                if (pi.GetCustomAttributes(typeof(Id), true).Length == 0 && pi.GetCustomAttributes(typeof(Column), true).Length == 0)
+                    continue;
+
+                foreach (Control Ctrl in lstControls)
+                {
+                    if (pi.Name.Equals(Ctrl.Name, StringComparison.OrdinalIgnoreCase))
+                    {
+                        FillObjectProperty(Ctrl, pRet, pi);
+                    }
+                }
+            }
             return pRet;
+        }
+
+        protected void FillObjectProperty(Control control, T UsedObject, PropertyInfo pi)
+        {
+            object oValue = SetFormattedValue(control.Text, pi.PropertyType);
+            if (pi.PropertyType.GetCustomAttributes(typeof(Table), true).Length > 0)
+            {
+                if (control.Text == "")
+                    return;
+
+                oValue = Activator.CreateInstance(pi.PropertyType);
+                foreach (PropertyInfo piId in pi.PropertyType.GetProperties())
+                {
+                    if (piId.GetCustomAttributes(typeof(Id), true).Length > 0)
+                    {
+                        piId.SetValue(oValue, SetFormattedValue(control.Text, piId.PropertyType), null);
+                        break;
+                    }
+                }
+            }
+            pi.SetValue(UsedObject, oValue, null);
         }
 
 
@@ -161,6 +197,24 @@ namespace Normal
 
 
             return Convert.ToString(_value);
+        }
+
+        protected object SetFormattedValue(string _value, Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            if (type == typeof(DateTime) || type == typeof(float) || type == typeof(double) || type == typeof(decimal) ||
+                type == typeof(short) || type == typeof(int) || type == typeof(long))
+            {
+                try
+                {
+                    return Convert.ChangeType(_value, type);
+                }
+                catch
+                {
+                    return null;
+                }
+            }
+            return _value;
         }
         
     }

@@ -1,7 +1,8 @@
 /*
  * The tests' own entity classes, for what the AdventureWorks mappings of 001 lack: AutoNumber keys
- * of each strategy, and MarshalByRefObject entities with a List property and a [Table]-typed
- * property, which DAO loads lazily. Property, column, class and table names differ on purpose.
+ * of each strategy, MarshalByRefObject entities with a List property and a [Table]-typed
+ * property, which DAO loads lazily, and an Order with each kind of property the form helpers
+ * handle. Property, column, class and table names differ on purpose.
  */
 namespace NormalTests {
 	using System;
@@ -38,5 +39,25 @@ namespace NormalTests {
 
 		[Column(Name = "TAG_LABEL")]
 		public string Label { get; set; }
+	}
+
+	public class Order {
+		[Id(Name = "ORDER_ID")]
+		public int Number { get; set; }
+
+		[Column(Name = "ORDERED_ON")]
+		public DateTime? OrderedOn { get; set; }
+
+		[Column(Name = "TOTAL")]
+		public decimal Total { get; set; }
+
+		[Column(Name = "CUSTOMER", Required = true, MsgRequired = "Who ordered?")]
+		public string Customer { get; set; }
+
+		[Column(Name = "NOTE")]
+		public string Note { get; set; }
+
+		[Column(Name = "WRITER")]
+		public Author Writer { get; set; }
 	}
 }
