@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
-# Installs what is missing on this Debian machine, starts MariaDB with the stand-in's data, an X
-# display (Xvfb :99 unless DISPLAY is set) and the SQL Server stand-in, and builds everything.
-# Sourced by scripts/start.sh and scripts/test.sh.
+# Installs what is missing on this Debian machine, starts MariaDB with the data of the stand-in
+# and of the example, an X display (Xvfb :99 unless DISPLAY is set) and the SQL Server stand-in,
+# and builds everything. Sourced by scripts/start.sh and scripts/test.sh; run alone before the
+# example.
 set -euo pipefail
 cd "$(dirname "${BASH_SOURCE[0]}")/.."
 mkdir -p .run
@@ -31,6 +32,7 @@ install_missing mono-complete mariadb-server xvfb
 
 mariadb-admin ping >/dev/null 2>&1 || service mariadb start >/dev/null
 mariadb < stubs/SqlServer/adventureworks.sql
+mariadb < example/example.sql
 
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
