@@ -72,12 +72,7 @@ namespace NormalTests {
 
 		[Fact]
 		public void EachAutoNumberStrategyGivesTheKey() {
-			DAO<Author> authors = new DAO<Author>(Db.MySql, DatabaseType.MySQL);
-			Author first = new Author { FullName = "First" }, second = new Author { FullName = "Second" };
-			authors.Insert(first);
-			authors.Insert(second);
-			Assert.Equal(first.Key + 1, second.Key);
-			Assert.Equal("Second", authors.FindById(second.Key).FullName);
+			Db.AssertNativeKeysComeBack(new DAO<Author>(Db.MySql, DatabaseType.MySQL));
 
 			DAO<Book> books = new DAO<Book>(Db.MySql, DatabaseType.MySQL);
 			Book one = new Book { Title = "One" }, two = new Book { Title = "Two" };

@@ -1,11 +1,13 @@
 /*
- * Where the tests' databases are, and a clean start for each test. Tests share tables, so they
- * run one at a time.
+ * Where the tests' databases are, a clean start for each test, and the check of Native keys that
+ * each database's tests make. Tests share tables, so they run one at a time.
  */
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace NormalTests {
 	using System.Data.Common;
+	using Normal;
+	using Xunit;
 
 	static class Db {
 		public const string MySqlProvider = "MySql.Data.MySqlClient";
@@ -26,6 +28,16 @@ namespace NormalTests {
 		public static void CleanMySql() {
 			Execute(MySql, MySqlProvider, "Delete From books", "Delete From authors", "Delete From tags",
 				"Drop Table If Exists sequence", "Delete From HumanResources.Department", "Delete From Sales.Currency");
+		}
+
+		// Two Native inserts: each key is read back, and finds its row.
+		public static void AssertNativeKeysComeBack(DAO<Author> dao) {
+			Author first = new Author { FullName = "First" }, second = new Author { FullName = "Second" };
+			dao.Insert(first);
+			dao.Insert(second);
+
+			Assert.Equal(first.Key + 1, second.Key);
+			Assert.Equal("Second", dao.FindById(second.Key).FullName);
 		}
 	}
 }

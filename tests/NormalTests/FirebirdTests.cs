@@ -18,13 +18,7 @@ namespace NormalTests {
 
 		[Fact]
 		public void NativeInsertReadsTheGeneratorBack() {
-			DAO<Author> dao = new DAO<Author>(Firebird, DatabaseType.Firebird);
-			Author first = new Author { FullName = "First" }, second = new Author { FullName = "Second" };
-			dao.Insert(first);
-			dao.Insert(second);
-
-			Assert.Equal(first.Key + 1, second.Key);
-			Assert.Equal("Second", dao.FindById(second.Key).FullName);
+			Db.AssertNativeKeysComeBack(new DAO<Author>(Firebird, DatabaseType.Firebird));
 		}
 
 		[Fact]

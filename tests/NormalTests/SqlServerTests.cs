@@ -61,13 +61,7 @@ namespace NormalTests {
 
 		[Fact]
 		public void NativeInsertReadsItsKeyBack() {
-			DAO<Author> dao = new DAO<Author>(Tests, DatabaseType.MsSQL);
-			Author first = new Author { FullName = "First" }, second = new Author { FullName = "Second" };
-			dao.Insert(first);
-			dao.Insert(second);
-
-			Assert.Equal(first.Key + 1, second.Key);
-			Assert.Equal("Second", dao.FindById(second.Key).FullName);
+			Db.AssertNativeKeysComeBack(new DAO<Author>(Tests, DatabaseType.MsSQL));
 		}
 	}
 }
