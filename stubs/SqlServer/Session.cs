@@ -37,25 +37,33 @@ namespace SqlServerStandIn {
 				byte type, status;
 				byte[] message;
 				while ((message = Receive(out type, out status)) != null) {
-					if ((status & ResetConnection) != 0)
-						Reset();
-					switch (type) {
-						case PreLogin:
-							Send(PreLoginReply);
-							break;
-						case Login7:
-							if (!Login(message))
-								return;
-							break;
-						case SqlBatch:
-							Execute(Encoding.Unicode.GetString(message, Headers(message), message.Length - Headers(message)), null);
-							break;
-						case Rpc:
-							ExecuteRpc(new Reader(message, Headers(message)));
-							break;
-						case TransactionManager:
-							Transaction(BitConverter.ToUInt16(message, Headers(message)));
-							break;
+					try {
+						if ((status & ResetConnection) != 0)
+							Reset();
+						switch (type) {
+							case PreLogin:
+								Send(PreLoginReply);
+								break;
+							case Login7:
+								if (!Login(message))
+									return;
+								break;
+							case SqlBatch:
+								Execute(Encoding.Unicode.GetString(message, Headers(message), message.Length - Headers(message)), null);
+								break;
+							case Rpc:
+								ExecuteRpc(new Reader(message, Headers(message)));
+								break;
+							case TransactionManager:
+								Transaction(BitConverter.ToUInt16(message, Headers(message)));
+								break;
+						}
+					} catch (Exception e) when (!(e is IOException)) {
+						// MariaDB's error, or a request this stand-in does not serve, as an SQL Server error.
+						Reply reply = new Reply();
+						reply.Error((e as MySqlException)?.Number ?? 50000, 16, e.Message);
+						reply.Done(Reply.DoneError, 0, 0);
+						Send(reply.ToArray());
 					}
 				}
 			} catch (IOException) {
@@ -161,14 +169,8 @@ namespace SqlServerStandIn {
 
 		// sp_executesql: the statement, the declarations, then the named parameters.
 		void ExecuteRpc(Reader request) {
-			ushort nameLength = request.UInt16();
-			if (nameLength != 0xFFFF || request.UInt16() != 10) {
-				Reply reply = new Reply();
-				reply.Error(2812, 16, "Only sp_executesql is served here");
-				reply.Done(Reply.DoneError, 0, 0);
-				Send(reply.ToArray());
-				return;
-			}
+			if (request.UInt16() != 0xFFFF || request.UInt16() != 10)
+				throw new NotSupportedException("Only sp_executesql is served here");
 			request.UInt16();
 			string statement = null;
 			MySqlCommand command = new MySqlCommand();
@@ -190,21 +192,16 @@ namespace SqlServerStandIn {
 			command.Transaction = _transaction;
 			command.CommandText = Translate(sql);
 			Reply reply = new Reply();
-			try {
-				using (MySqlDataReader reader = command.ExecuteReader()) {
-					do {
-						if (reader.FieldCount > 0)
-							reply.ResultSet(reader);
-					} while (reader.NextResult());
-					reader.Close();
-					if (reader.RecordsAffected >= 0)
-						reply.Done(Reply.DoneCount, 0, reader.RecordsAffected);
-					else
-						reply.Done(0, 0, 0);
-				}
-			} catch (MySqlException e) {
-				reply.Error(e.Number, 16, e.Message);
-				reply.Done(Reply.DoneError, 0, 0);
+			using (MySqlDataReader reader = command.ExecuteReader()) {
+				do {
+					if (reader.FieldCount > 0)
+						reply.ResultSet(reader);
+				} while (reader.NextResult());
+				reader.Close();
+				if (reader.RecordsAffected >= 0)
+					reply.Done(Reply.DoneCount, 0, reader.RecordsAffected);
+				else
+					reply.Done(0, 0, 0);
 			}
 			Send(reply.ToArray());
 		}
@@ -224,25 +221,20 @@ namespace SqlServerStandIn {
 			Reply reply = new Reply();
 			byte[] descriptor = new byte[9];
 			descriptor[0] = 8;
-			try {
-				if (request == 5) {
-					_transaction = _db.BeginTransaction();
-					BitConverter.GetBytes(++_transactionCount).CopyTo(descriptor, 1);
-					reply.EnvChange(8, descriptor, new byte[] { 0 });
-				} else if ((request == 7 || request == 8) && _transaction != null) {
-					BitConverter.GetBytes(_transactionCount).CopyTo(descriptor, 1);
-					if (request == 7)
-						_transaction.Commit();
-					else
-						_transaction.Rollback();
-					_transaction = null;
-					reply.EnvChange(request == 7 ? (byte)9 : (byte)10, new byte[] { 0 }, descriptor);
-				}
-				reply.Done(0, 0, 0);
-			} catch (MySqlException e) {
-				reply.Error(e.Number, 16, e.Message);
-				reply.Done(Reply.DoneError, 0, 0);
+			if (request == 5) {
+				_transaction = _db.BeginTransaction();
+				BitConverter.GetBytes(++_transactionCount).CopyTo(descriptor, 1);
+				reply.EnvChange(8, descriptor, new byte[] { 0 });
+			} else if ((request == 7 || request == 8) && _transaction != null) {
+				BitConverter.GetBytes(_transactionCount).CopyTo(descriptor, 1);
+				if (request == 7)
+					_transaction.Commit();
+				else
+					_transaction.Rollback();
+				_transaction = null;
+				reply.EnvChange(request == 7 ? (byte)9 : (byte)10, new byte[] { 0 }, descriptor);
 			}
+			reply.Done(0, 0, 0);
 			Send(reply.ToArray());
 		}
 	}
