@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Installs what is missing on this Debian machine, starts MariaDB with the data of the stand-in
-# and of the example, an X display (Xvfb :99 unless DISPLAY is set) and the SQL Server stand-in,
-# and builds everything. Sourced by scripts/start.sh and scripts/test.sh; run alone before the
-# example.
+# and of the example, an X display (Xvfb :99 unless DISPLAY names one that answers) and the
+# SQL Server stand-in, and builds everything. Sourced by scripts/start.sh and scripts/test.sh;
+# run alone before the example.
 set -euo pipefail
 cd "$(dirname "${BASH_SOURCE[0]}")/.."
 mkdir -p .run
@@ -34,9 +34,22 @@ mariadb-admin ping >/dev/null 2>&1 || service mariadb start >/dev/null
 mariadb < stubs/SqlServer/adventureworks.sql
 mariadb < example/example.sql
 
-if [ -z "${DISPLAY:-}" ]; then
+# Whether an X server answers on the socket of a local display such as :99 (a lock and socket
+# left by a server that is gone do not count).
+x_answers() {
+  local number=${1#*:}
+  python3 -c 'import socket, sys; socket.socket(socket.AF_UNIX).connect(sys.argv[1])' \
+    "/tmp/.X11-unix/X${number%%.*}" 2>/dev/null
+}
+
+if [ -z "${DISPLAY:-}" ] || { [[ $DISPLAY == :* ]] && ! x_answers "$DISPLAY"; }; then
   export DISPLAY=:99
-  [ -e /tmp/.X11-unix/X99 ] || setsid Xvfb :99 -screen 0 1024x768x24 >.run/xvfb.log 2>&1 < /dev/null &
+  if ! x_answers :99; then
+    rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
+    setsid Xvfb :99 -screen 0 1024x768x24 >.run/xvfb.log 2>&1 < /dev/null &
+    for _ in $(seq 1 30); do x_answers :99 && break; sleep 1; done
+    x_answers :99 || { echo "Xvfb did not start on :99" >&2; exit 1; }
+  fi
 fi
 
 dotnet build Normal.sln -nologo -v q
