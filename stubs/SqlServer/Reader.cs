@@ -9,7 +9,7 @@ namespace SqlServerStandIn {
 	using System.Text;
 
 	sealed class Reader {
-		static readonly DateTime DayZero = new DateTime(1, 1, 1), SqlDayZero = new DateTime(1900, 1, 1);
+		static readonly DateTime SqlDayZero = new DateTime(1900, 1, 1);
 
 		readonly byte[] _data;
 		int _at;
@@ -50,23 +50,14 @@ namespace SqlServerStandIn {
 			return Encoding.Unicode.GetString(_data, _at - length, length);
 		}
 
-		// A TYPE_INFO, then the value it describes.
+		// A TYPE_INFO, then the value it describes: the types SqlClient sends for the values of
+		// mapped properties, and for a statement past 4000 characters.
 		public object Value() {
 			byte type = Byte();
 			switch (type) {
-				case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: // INTN BITN FLTN MONEYN DATETIMN GUID
+				case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x24: // INTN BITN FLTN DATETIMN GUID
 					Byte();
 					return Fixed(type, Byte());
-				case 0x2A: // DATETIME2N
-					int timeScale = Byte(), length = Byte();
-					if (length == 0)
-						return null;
-					byte[] time = new byte[8];
-					Array.Copy(Bytes(length - 3), time, length - 3);
-					long ticks = BitConverter.ToInt64(time, 0) * (long)Math.Pow(10, 7 - timeScale);
-					return DayFrom(Bytes(3)).AddTicks(ticks);
-				case 0x28: // DATEN
-					return Byte() == 0 ? (object)null : DayFrom(Bytes(3));
 				case 0x6A: case 0x6C: // DECIMALN NUMERICN
 					Byte();
 					Byte();
@@ -77,24 +68,18 @@ namespace SqlServerStandIn {
 					BigInteger magnitude = new BigInteger(Bytes(size - 1), true);
 					decimal number = (decimal)magnitude / (decimal)BigInteger.Pow(10, scale);
 					return positive ? number : -number;
-				case 0xE7: case 0xEF: case 0xA7: case 0xAF: // NVARCHAR NCHAR VARCHAR CHAR
+				case 0xE7: // NVARCHAR
 					ushort max = UInt16();
 					_at += 5;
 					byte[] text = max == 0xFFFF ? Plp() : Short();
-					return text == null ? null : (type == 0xE7 || type == 0xEF ? Encoding.Unicode : Encoding.Latin1).GetString(text);
-				case 0xA5: case 0xAD: // VARBINARY BINARY
+					return text == null ? null : Encoding.Unicode.GetString(text);
+				case 0xA5: // VARBINARY
 					return UInt16() == 0xFFFF ? Plp() : Short();
-				case 0x63: case 0x23: // NTEXT TEXT
+				case 0x63: // NTEXT
 					Int32();
 					_at += 5;
 					int count = Int32();
-					return count == -1 ? null : (type == 0x63 ? Encoding.Unicode : Encoding.Latin1).GetString(Bytes(count));
-				case 0x22: // IMAGE
-					Int32();
-					int bytes = Int32();
-					return bytes == -1 ? null : Bytes(bytes);
-				case 0x1F: // NULL
-					return null;
+					return count == -1 ? null : Encoding.Unicode.GetString(Bytes(count));
 				default:
 					throw new InvalidDataException("Parameter type 0x" + type.ToString("X2") + " is not served here");
 			}
@@ -112,20 +97,11 @@ namespace SqlServerStandIn {
 					return value[0] != 0;
 				case 0x6D:
 					return length == 4 ? BitConverter.ToSingle(value, 0) : (object)BitConverter.ToDouble(value, 0);
-				case 0x6E:
-					long money = length == 4 ? BitConverter.ToInt32(value, 0) :
-						((long)BitConverter.ToInt32(value, 0) << 32) | BitConverter.ToUInt32(value, 4);
-					return money / 10000m;
 				case 0x6F:
-					return length == 4 ? SqlDayZero.AddDays(BitConverter.ToUInt16(value, 0)).AddMinutes(BitConverter.ToUInt16(value, 2)) :
-						SqlDayZero.AddDays(BitConverter.ToInt32(value, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(value, 4) * 10 / 3.0));
+					return SqlDayZero.AddDays(BitConverter.ToInt32(value, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(value, 4) * 10 / 3.0));
 				default:
 					return new Guid(value);
 			}
-		}
-
-		static DateTime DayFrom(byte[] days) {
-			return DayZero.AddDays(days[0] | (days[1] << 8) | (days[2] << 16));
 		}
 
 		byte[] Short() {
