@@ -22,9 +22,10 @@ listening() {
   (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null
 }
 
+# Waits up to 60 s for a check (a command and its arguments) to succeed.
 wait_for() {
-  for _ in $(seq 1 60); do listening "$1" && return 0; sleep 1; done
-  echo "nothing listens on port $1" >&2
+  for _ in $(seq 1 60); do "$@" && return 0; sleep 1; done
+  echo "gave up waiting for: $*" >&2
   return 1
 }
 
@@ -47,8 +48,7 @@ if [ -z "${DISPLAY:-}" ] || { [[ $DISPLAY == :* ]] && ! x_answers "$DISPLAY"; };
   if ! x_answers :99; then
     rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
     setsid Xvfb :99 -screen 0 1024x768x24 >.run/xvfb.log 2>&1 < /dev/null &
-    for _ in $(seq 1 30); do x_answers :99 && break; sleep 1; done
-    x_answers :99 || { echo "Xvfb did not start on :99" >&2; exit 1; }
+    wait_for x_answers :99
   fi
 fi
 
@@ -57,4 +57,4 @@ dotnet build Normal.sln -nologo -v q
 if ! listening 1433; then
   setsid dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll >.run/sqlserver.log 2>&1 < /dev/null &
 fi
-wait_for 1433
+wait_for listening 1433

@@ -6,7 +6,7 @@ mariadb < tests/mariadb.sql
 
 install_missing firebird3.0-server
 pgrep -x firebird >/dev/null || fbguard -daemon -forever >/dev/null 2>&1 < /dev/null
-wait_for 3050
+wait_for listening 3050
 firebird_db=/var/lib/firebird/3.0/data/normaltests.fdb
 if [ ! -e "$firebird_db" ]; then
   source /etc/firebird/3.0/SYSDBA.password
