@@ -1102,7 +1102,7 @@ namespace Normal
                     {
                         parm.Value = typeof(T).InvokeMember(property.Name, BindingFlags.GetProperty, null, ObjectReferred, null);   
                     }
-                    if (parm.Value == null)
+                    if (parm.Value == null || parm.Value == DBNull.Value)
                     {
                         if (((Column)att).Required)
                         {

@@ -1,8 +1,9 @@
 /*
- * The Firebird branches of DAO: a Native key read back from the generator GEN_<table>_ID, and
- * paging with First N.
+ * The Firebird branches of DAO: a Native key read back from the generator GEN_<table>_ID,
+ * paging with First N, and a Required column left null refused before the database sees it.
  */
 namespace NormalTests {
+	using System;
 	using System.Collections.Generic;
 	using System.Linq;
 	using Normal;
@@ -19,6 +20,14 @@ namespace NormalTests {
 		[Fact]
 		public void NativeInsertReadsTheGeneratorBack() {
 			Db.AssertNativeKeysComeBack(new DAO<Author>(Firebird, DatabaseType.Firebird));
+		}
+
+		[Fact]
+		public void RequiredColumnLeftNullIsRefused() {
+			DAO<Author> dao = new DAO<Author>(Firebird, DatabaseType.Firebird);
+			ArgumentException refused = Assert.Throws<ArgumentException>(() => dao.Insert(new Author()));
+			Assert.Equal("An author needs a name", refused.Message);
+			Assert.Empty(dao.FindAll());
 		}
 
 		[Fact]
