@@ -131,7 +131,7 @@ namespace SqlServerStandIn {
 
 			MySqlConnectionStringBuilder settings = new MySqlConnectionStringBuilder {
 				Server = _host, Port = (uint)_port, UserID = user, Password = Encoding.Unicode.GetString(password),
-				Database = database, UseAffectedRows = false
+				Database = database, UseAffectedRows = false, Pooling = false
 			};
 			Reply reply = new Reply();
 			try {
