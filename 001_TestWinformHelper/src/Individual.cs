@@ -26,7 +26,7 @@ namespace TestWinformHelper
             set { _contactid = value; }
         }
 
-        [Id(Name = "Demographics")]
+        [Column(Name = "Demographics", Required = false)]
         public string Demographics
         {
             get { return _demographics; }

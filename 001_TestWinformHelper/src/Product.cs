@@ -20,7 +20,7 @@ namespace TestWinformHelper
         private string _size;
         private string _sizeunitmeasurecode;
         private string _weightunitmeasurecode;
-        private decimal _weight;
+        private System.Nullable<decimal> _weight;
         private int _daystomanufacture;
         private string _productline;
         private string _class;
@@ -153,7 +153,7 @@ namespace TestWinformHelper
         ///  FieldName:Weight; TableName:Production.Product
         /// </summary>
         [Column(Name = "Weight", Required = false)]
-        public decimal Weight
+        public System.Nullable<decimal> Weight
         {
             set { _weight = value; }
             get { return _weight; }

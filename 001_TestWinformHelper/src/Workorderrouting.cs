@@ -69,7 +69,7 @@ namespace TestWinformHelper
         }
 
         [Column(Name = "ActualResourceHrs", Required = false)]
-        public decimal Actualresourcehrs
+        public decimal? Actualresourcehrs
         {
             get { return _actualresourcehrs; }
             set { _actualresourcehrs = value; }
@@ -83,7 +83,7 @@ namespace TestWinformHelper
         }
 
         [Column(Name = "ActualCost", Required = false)]
-        public decimal Actualcost
+        public decimal? Actualcost
         {
             get { return _actualcost; }
             set { _actualcost = value; }
@@ -106,9 +106,9 @@ namespace TestWinformHelper
         private DateTime _scheduledenddate;
         private DateTime? _actualstartdate;
         private DateTime? _actualenddate;
-        private decimal _actualresourcehrs;
+        private decimal? _actualresourcehrs;
         private decimal _plannedcost;
-        private decimal _actualcost;
+        private decimal? _actualcost;
         private DateTime _modifieddate;
         #endregion
     }

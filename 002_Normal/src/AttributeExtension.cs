@@ -6,7 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-namespace Normal
+namespace Normal.Extension
 {
     [AttributeUsage(AttributeTargets.Property)]
     public class AutoNumberAttribute : System.Attribute

@@ -4,6 +4,7 @@ using System.Text;
 using System.Reflection;
 using System.Data.Common;
 using System.Data;
+using System.Text.RegularExpressions;
 
 namespace Normal
 {
@@ -167,10 +168,10 @@ namespace Normal
                 cmd.Connection = _connection;
             }
 
-            this.CheckSequence(_connection, trn);
             cmd.CommandType = CommandType.Text;
             try
             {
+                this.CheckSequence(_connection, trn);
                 AutoNumber an = this.GetAutoNumberAttribute();
                 if (an != null && an.Strategy == AutoNumberStrategy.Increment)
                 {
@@ -200,7 +201,8 @@ namespace Normal
                             foreach (Object att in attrs)
                             {
                                 long value = 0;
-                                value = (readerMax[counter] == DBNull.Value ? 0 : Convert.ToInt32(readerMax[counter])) + 1;
+                                value = (readerMax[counter] == DBNull.Value ? 0 : Convert.ToInt64(readerMax[counter])) + 1;
+                                counter++;
 
                                 if (property.PropertyType.ToString() == typeof(short).ToString())
                                     ObjectToBeInserted.GetType().InvokeMember(property.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.SetProperty, null, ObjectToBeInserted, new object[] { Convert.ToInt16((value)) });
@@ -417,8 +419,8 @@ namespace Normal
             }
             else
             {
+                isConnectionOpen = cnn.State != ConnectionState.Open;
                 Connect(cnn);
-                isConnectionOpen = true;
             }
             
             try
@@ -470,6 +472,7 @@ namespace Normal
 
         internal T FindById(object[] id, Type tipe, DbTransaction trn)
         {
+            bool wasOpen = _connection.State == ConnectionState.Open;
             try
             {
                 StringBuilder sb = new StringBuilder();
@@ -495,16 +498,18 @@ namespace Normal
                 {
                     T objRetorno = (T)NormalProxy.CreateProxy(Activator.CreateInstance(tipe), _connectionString, _providerName);
                     FillObject(objRetorno, reader, tipe);
+                    reader.Close();
                     return objRetorno;
                 }
                 else
                 {
+                    reader.Close();
                     return null;
                 }
             }
             finally
             {
-                if (_connection.State != ConnectionState.Closed)
+                if (!wasOpen && _connection.State != ConnectionState.Closed)
                     Disconnect(_connection);
             }
         }
@@ -611,6 +616,7 @@ namespace Normal
 
         private List<T> FindByCriteria(List<String> Criteria, IDictionary<String, Object> Parameters, long PageNumber, long PageSize, out long NumberOfPages, List<String> SortCriteria)
         {
+            bool wasOpen = _connection.State == ConnectionState.Open;
             try
             {
                 NumberOfPages = this.NumberOfRecords(Criteria, Parameters);
@@ -635,7 +641,7 @@ namespace Normal
 
                 foreach (Object attr in typeof(T).GetCustomAttributes(typeof(Table), true))
                 {
-                    sb.AppendLine("From " + ((Table)attr).TableName);
+                    sb.AppendLine("From " + this.GetTableName(typeof(T)));
                 }
 
                 if (Criteria != null && Criteria.Count > 0)
@@ -685,11 +691,12 @@ namespace Normal
                     FillObject(objRetorno, reader, typeof(T));
                     returnList.Add(objRetorno);
                 }
+                reader.Close();
                 return returnList;
             }
             finally
             {
-                if (_connection.State != ConnectionState.Closed)
+                if (!wasOpen && _connection.State != ConnectionState.Closed)
                 {
                     Disconnect(_connection);
                 }
@@ -747,7 +754,7 @@ namespace Normal
             {
                 if (attr is Table)
                 {
-                    FieldExpression = FieldExpression.Replace(Clazz.Name, ((Table)attr).TableName);
+                    FieldExpression = ReplaceName(FieldExpression, Clazz.Name, ((Table)attr).TableName);
                 }
             }
 
@@ -756,17 +763,23 @@ namespace Normal
                 object[] attrs = property.GetCustomAttributes(typeof(Id), true);
                 foreach (Object att in attrs)
                 {
-                    FieldExpression = FieldExpression.Replace(property.Name, ((Id)att).Name);
+                    FieldExpression = ReplaceName(FieldExpression, property.Name, ((Id)att).Name);
                 }
 
                 attrs = property.GetCustomAttributes(typeof(Column), true);
                 foreach (Object att in attrs)
                 {
-                    FieldExpression = FieldExpression.Replace(property.Name, ((Column)att).Name);
+                    FieldExpression = ReplaceName(FieldExpression, property.Name, ((Column)att).Name);
                 }
             }
 
             return FieldExpression;
+        }
+
+        // Replaces Name where it stands as a whole word, outside quoted literals.
+        protected string ReplaceName(String FieldExpression, String Name, String Replacement)
+        {
+            return Regex.Replace(FieldExpression, "'[^']*'|\\b" + Regex.Escape(Name) + "\\b", m => m.Value.StartsWith("'") ? m.Value : Replacement);
         }
 
         protected void GetWherePk(DbCommand cmdPk, StringBuilder sbPk, Object id, Type Clazz)
@@ -896,6 +909,7 @@ namespace Normal
             cmdCount.CommandType = CommandType.Text;
             cmdCount.CommandText = count.ToString();
             this.AddParameters(cmdCount, Parameters);
+            bool wasOpen = _connection.State == ConnectionState.Open;
             if (_connection.State != ConnectionState.Open)
                 Connect(_connection);
             try
@@ -906,7 +920,7 @@ namespace Normal
             }
             finally
             {
-                if (_connection.State == ConnectionState.Open)
+                if (!wasOpen && _connection.State == ConnectionState.Open)
                     Disconnect(_connection);
             }
         }
@@ -1167,7 +1181,7 @@ namespace Normal
                     switch (_databaseType)
                     {
                         case DatabaseType.MsSQL:
-                            retorno = "Select Ident_current('" + this.GetTableName(typeof(T)) + "')";
+                            retorno = "Select @@Identity";
                             break;
                         case DatabaseType.Oracle:
                             retorno = "";
@@ -1249,6 +1263,7 @@ namespace Normal
 					objRetorno = default(T);
 				}
 			}
+			reader.Close();
 
 			return objRetorno;
 		}
@@ -1268,6 +1283,7 @@ namespace Normal
 					returnList.Add(objRetorno);
 				}
 			}
+			reader.Close();
 
 			return returnList;
 		}

@@ -49,6 +49,8 @@ namespace Normal
                 string cmdCondi = "";
                 foreach (PropertyInfo piThis in _instance.GetType().GetProperties())
                 {
+                    if (piThis.GetCustomAttributes(typeof(Id), true).Length == 0)
+                        continue;
                     foreach (Attribute ItemThis in piThis.GetCustomAttributes(typeof(Id), true))
                     {
                         object vlThis = _instance.GetType().InvokeMember(piThis.Name, BindingFlags.GetProperty, null, _instance, null);
@@ -85,7 +87,7 @@ namespace Normal
                     cmdText = cmdText.Substring(0, cmdText.Length - 2);
 
                     foreach (Attribute Tab in items.GetCustomAttributes(typeof(Table), true)) {
-                        cmdText += " From " + ((Table)Tab).TableName;
+                        cmdText += " From " + (String.IsNullOrEmpty(((Table)Tab).TableName) ? items.Name : ((Table)Tab).TableName);
                     }
 
                     cmdText += " Where " + cmdCondi;
@@ -111,6 +113,7 @@ namespace Normal
                 }
 
                 dtrFill.Close();
+                _instance.GetType().InvokeMember(method.Name.Substring(4), BindingFlags.SetProperty, null, _instance, new object[] { result });
                 
                 conn.Close();
 
@@ -129,7 +132,7 @@ namespace Normal
 
         public static object CreateProxy(object instance, string ConnectionString, string ProviderName)
         {
-            if ((instance == null) || !(instance is MarshalByRefObject)) return instance;
+            if ((instance == null) || !(instance is MarshalByRefObject) || String.IsNullOrEmpty(ProviderName)) return instance;
             return new NormalProxy(instance, instance.GetType(), ConnectionString, ProviderName).GetTransparentProxy();
         }
     }

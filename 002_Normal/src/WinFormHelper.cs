@@ -76,11 +76,11 @@ namespace Normal
                 {
                     ((ComboBox)control).Text = GetFormattedValue(oret);
                 }
-                if (control is TextBox && ((TextBox)control).Name.Equals(PropertyName))
+                if (control is TextBox && ((TextBox)control).Name.Equals(PropertyName, StringComparison.OrdinalIgnoreCase))
                 {
                     ((TextBox)control).Text = GetFormattedValue(oret);
                 }
-                if (control is Label && ((Label)control).Name.Equals(PropertyName))
+                if (control is Label && ((Label)control).Name.Equals(PropertyName, StringComparison.OrdinalIgnoreCase))
                 {
                     ((Label)control).Text = GetFormattedValue(oret);
                 }

@@ -206,15 +206,13 @@ namespace SqlServerStandIn {
 			Send(reply.ToArray());
 		}
 
-		// The T-SQL that DAO writes for SQL Server and MariaDB lacks: Top N, and Ident_current.
+		// The T-SQL that DAO writes for SQL Server and MariaDB lacks: Top N (MariaDB reads @@Identity
+		// as the session's last_insert_id()).
 		static string Translate(string sql) {
 			Match top = Regex.Match(sql, @"^\s*Select\s+Top\s+(\d+)\s", RegexOptions.IgnoreCase);
 			if (top.Success)
 				sql = "Select " + sql.Substring(top.Length).TrimEnd().TrimEnd(';') + " Limit " + top.Groups[1].Value;
-			return Regex.Replace(sql, @"Ident_current\s*\(\s*'(?:([^'.]*)\.)?([^'.]*)'\s*\)", m =>
-				"(Select AUTO_INCREMENT - 1 From information_schema.TABLES Where TABLE_SCHEMA = " +
-				(m.Groups[1].Success ? "'" + m.Groups[1].Value + "'" : "Database()") + " And TABLE_NAME = '" + m.Groups[2].Value + "')",
-				RegexOptions.IgnoreCase);
+			return sql;
 		}
 
 		void Transaction(ushort request) {

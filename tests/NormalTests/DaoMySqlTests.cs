@@ -5,6 +5,7 @@
 namespace NormalTests {
 	using System;
 	using System.Collections.Generic;
+	using System.Data;
 	using System.Data.Common;
 	using System.Linq;
 	using MySql.Data.MySqlClient;
@@ -50,6 +51,13 @@ namespace NormalTests {
 			Assert.Equal("Sales and Marketing", found.Groupname);
 			Assert.Equal(Modified, found.Modifieddate);
 			Assert.Null(dao.FindById(new object[] { (short)3, "Other" }));
+
+			DAO<Workorderrouting> routings = new DAO<Workorderrouting>(Db.MySql, DatabaseType.MySQL);
+			routings.Insert(new Workorderrouting { Workorderid = 1, Productid = 2, Operationsequence = 3, Locationid = 4,
+				Scheduledstartdate = Modified, Scheduledenddate = Modified, Plannedcost = 5m, Modifieddate = Modified });
+			Workorderrouting routing = routings.FindById(new object[] { 1, 2, (short)3 });
+			Assert.Equal(new object[] { 5m, null, null }, new object[] { routing.Plannedcost, routing.Actualresourcehrs, routing.Actualcost });
+			Assert.Equal(DBNull.Value, Scalar("Select ActualCost From Production.WorkOrderRouting"));
 		}
 
 		[Fact]
@@ -57,7 +65,10 @@ namespace NormalTests {
 			using (MySqlConnection connection = new MySqlConnection(Db.MySql)) {
 				connection.Open();
 				new DAO<Department>(connection, DatabaseType.MySQL).Insert(NewDepartment(1, "Sales", "Odd"));
-				Assert.Equal("Odd", new DAO<Department>(connection, Db.MySqlProvider).FindById(new object[] { (short)1, "Sales" }).Groupname);
+				DAO<Department> dao = new DAO<Department>(connection, Db.MySqlProvider);
+				Assert.Equal("Odd", dao.FindById(new object[] { (short)1, "Sales" }).Groupname);
+				Assert.Single(dao.FindAll());
+				Assert.Equal(ConnectionState.Open, connection.State);
 			}
 		}
 
@@ -179,6 +190,15 @@ namespace NormalTests {
 			List<Book> page = dao.FindByCriteria(new List<string> { "Title like 'The%'" }, 2, 2, out pages, new List<string> { "Title desc" });
 			Assert.Equal(new[] { "The Bay" }, page.Select(b => b.Title));
 			Assert.Equal(2, pages);
+
+			dao.Insert(new Book { Title = "Number Nine" });
+			Assert.Equal("Number Nine", dao.FindByCriteria(new List<string> { "Title = 'Number Nine'" }).Single().Title);
+
+			DAO<Shelf> shelves = new DAO<Shelf>(Db.MySql, DatabaseType.MySQL);
+			shelves.Insert(new Shelf { Row = 1, Rows = 3 });
+			shelves.Insert(new Shelf { Row = 2, Rows = 5 });
+			Assert.Equal(new[] { 2, 1 }, shelves.FindAll(new List<string> { "Rows desc" }).Select(s => s.Row));
+			Assert.Equal(2, shelves.FindByCriteria(new List<string> { "Rows > 4" }).Single().Row);
 		}
 
 		[Fact]
@@ -204,11 +224,9 @@ namespace NormalTests {
 				connection.Open();
 				MySqlCommand one = new MySqlCommand("Select * From HumanResources.Department Where Name = 'Tool'", connection);
 				Assert.Equal((short)2, dao.ExecuteCommand(one).Departmentid);
-			}
-			using (MySqlConnection connection = new MySqlConnection(Db.MySql)) {
-				connection.Open();
 				MySqlCommand all = new MySqlCommand("Select Name, GroupName From HumanResources.Department Where GroupName = 'Odd' Order By Name", connection);
 				Assert.Equal(new[] { "Desk", "Sales" }, dao.ExecuteCommandList(all).Select(d => d.Name));
+				Assert.Equal(3L, Convert.ToInt64(new MySqlCommand("Select Count(*) From HumanResources.Department", connection).ExecuteScalar()));
 			}
 		}
 
@@ -223,6 +241,8 @@ namespace NormalTests {
 
 			Author loaded = new DAO<Author>(Db.MySql, DatabaseType.MySQL).FindById(author.Key);
 			Assert.Equal(new[] { "First", "Second" }, loaded.Books.Select(b => b.Title).OrderBy(t => t));
+			loaded.Books.Add(new Book { Title = "Draft" });
+			Assert.Equal(3, loaded.Books.Count);
 
 			Book book = books.FindById(1);
 			Assert.Equal("Writer", book.Writer.FullName);

@@ -27,7 +27,8 @@ namespace NormalTests {
 
 		public static void CleanMySql() {
 			Execute(MySql, MySqlProvider, "Delete From books", "Delete From authors", "Delete From tags",
-				"Drop Table If Exists sequence", "Delete From HumanResources.Department", "Delete From Sales.Currency");
+				"Drop Table If Exists sequence", "Delete From HumanResources.Department", "Delete From Sales.Currency",
+				"Delete From Shelf", "Delete From Production.WorkOrderRouting");
 		}
 
 		// Two Native inserts: each key is read back, and finds its row.

@@ -2,7 +2,8 @@
  * The tests' own entity classes, for what the AdventureWorks mappings of 001 lack: AutoNumber keys
  * of each strategy, MarshalByRefObject entities with a List property and a [Table]-typed
  * property, which DAO loads lazily, and an Order with each kind of property the form helpers
- * handle. Property, column, class and table names differ on purpose.
+ * handle, and a Shelf whose table is named like the class. Property, column, class and table names
+ * differ on purpose, and Author's Id is not its first property.
  */
 namespace NormalTests {
 	using System;
@@ -11,11 +12,11 @@ namespace NormalTests {
 
 	[Table(TableName = "authors")]
 	public class Author : MarshalByRefObject {
-		[Id(Name = "AUTHOR_ID"), AutoNumber(Strategy = AutoNumberStrategy.Native)]
-		public int Key { get; set; }
-
 		[Column(Name = "AUTHOR_NAME", Required = true, MsgRequired = "An author needs a name")]
 		public string FullName { get; set; }
+
+		[Id(Name = "AUTHOR_ID"), AutoNumber(Strategy = AutoNumberStrategy.Native)]
+		public int Key { get; set; }
 
 		public List<Book> Books { get; set; }
 	}
@@ -59,5 +60,14 @@ namespace NormalTests {
 
 		[Column(Name = "WRITER")]
 		public Author Writer { get; set; }
+	}
+
+	[Table]
+	public class Shelf {
+		[Id(Name = "SHELF_ID")]
+		public int Row { get; set; }
+
+		[Column(Name = "SHELF_ROWS")]
+		public int Rows { get; set; }
 	}
 }

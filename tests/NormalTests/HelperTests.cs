@@ -33,7 +33,7 @@ namespace NormalTests {
 			using (WinForms.Form form = new WinForms.Form()) {
 				WinForms.GroupBox group = new WinForms.GroupBox();
 				WinForms.Panel panel = new WinForms.Panel();
-				form.Controls.Add(new WinForms.Label { Name = "Number" });
+				form.Controls.Add(new WinForms.Label { Name = "number" });
 				form.Controls.Add(group);
 				group.Controls.Add(new WinForms.TextBox { Name = "OrderedOn" });
 				group.Controls.Add(new WinForms.ComboBox { Name = "customer" });
@@ -43,7 +43,7 @@ namespace NormalTests {
 
 				new WinFormHelper<Order>("yyyy-MM-dd", "F3").FillForm(form, NewOrder());
 				Assert.Equal(new[] { "7", "2024-05-06", "Ann", "12.500" },
-					new[] { "Number", "OrderedOn", "customer", "Total" }.Select(name => form.Controls.Find(name, true)[0].Text));
+					new[] { "number", "OrderedOn", "customer", "Total" }.Select(name => form.Controls.Find(name, true)[0].Text));
 				new WinFormHelper<Order>(new CultureInfo("de-DE")).FillForm(form, NewOrder());
 				Assert.Equal("06.05.2024", form.Controls.Find("OrderedOn", true)[0].Text);
 
@@ -97,6 +97,7 @@ namespace NormalTests {
 			Author read = new WebHelper<Author>(CultureInfo.InvariantCulture).FillObject(page, Db.MySql, Db.MySqlProvider);
 
 			Assert.Equal("Loaded", read.Books.Single().Title);
+			Assert.Null(new WebHelper<Author>(CultureInfo.InvariantCulture).FillObject(page).Books);
 		}
 	}
 }

@@ -1,11 +1,12 @@
 /*
  * Job 1, Form1 showing a contact, and the branches DAO has for SQL Server (Top for paging,
- * Ident_current for Native keys), all through the SQL Server stand-in in stubs/.
+ * @@Identity for Native keys), all through the SQL Server stand-in in stubs/.
  */
 namespace NormalTests {
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
+	using System.Threading.Tasks;
 	using System.Windows.Forms;
 	using Normal;
 	using TestWinformHelper;
@@ -62,6 +63,16 @@ namespace NormalTests {
 		[Fact]
 		public void NativeInsertReadsItsKeyBack() {
 			Db.AssertNativeKeysComeBack(new DAO<Author>(Tests, DatabaseType.MsSQL));
+
+			// Two sessions inserting at once: each reads back its own row's key.
+			Author[] authors = Enumerable.Range(0, 40).Select(i => new Author { FullName = "Author " + i }).ToArray();
+			Task.WaitAll(Enumerable.Range(0, 2).Select(half => Task.Run(() => {
+				DAO<Author> dao = new DAO<Author>(Tests, DatabaseType.MsSQL);
+				for (int i = half; i < authors.Length; i += 2)
+					dao.Insert(authors[i]);
+			})).ToArray());
+			DAO<Author> check = new DAO<Author>(Tests, DatabaseType.MsSQL);
+			Assert.All(authors, author => Assert.Equal(author.FullName, check.FindById(author.Key).FullName));
 		}
 	}
 }
