@@ -2,4 +2,4 @@
 # Starts TestWinformHelper under Mono with what it needs: MariaDB, the SQL Server stand-in, and
 # an X display.
 source "$(dirname "${BASH_SOURCE[0]}")/setup.sh"
-exec mono 001_TestWinformHelper/bin/Debug/net48/TestWinformHelper.exe
+exec mono TestWinformHelper/bin/Debug/net48/TestWinformHelper.exe

@@ -1,9 +1,9 @@
 /*
- * The tests' own entity classes, for what the AdventureWorks mappings of 001 lack: AutoNumber keys
- * of each strategy, MarshalByRefObject entities with a List property and a [Table]-typed
- * property, which DAO loads lazily, and an Order with each kind of property the form helpers
- * handle, and a Shelf whose table is named like the class. Property, column, class and table names
- * differ on purpose, and Author's Id is not its first property.
+ * The tests' own entity classes, for what the AdventureWorks mappings of TestWinformHelper lack:
+ * AutoNumber keys of each strategy, MarshalByRefObject entities with a List property and a
+ * [Table]-typed property, which DAO loads lazily, and an Order with each kind of property the form
+ * helpers handle, and a Shelf whose table is named like the class. Property, column, class and
+ * table names differ on purpose, and Author's Id is not its first property.
  */
 namespace NormalTests {
 	using System;
