@@ -21,7 +21,7 @@ namespace TestWinformHelper
 		  }
         }
         private short _revisionnumber;
-        [Normal.Column(Name = "RevisionNumber", Required = (Boolean)true)]
+        [Normal.Column(Name = "RevisionNumber", Required = true)]
         public short Revisionnumber
         {
           get
@@ -34,7 +34,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _orderdate;
-        [Normal.Column(Name = "OrderDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "OrderDate", Required = true)]
         public DateTime Orderdate
         {
           get
@@ -47,7 +47,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _duedate;
-        [Normal.Column(Name = "DueDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "DueDate", Required = true)]
         public DateTime Duedate
         {
           get
@@ -60,7 +60,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime? _shipdate;
-        [Normal.Column(Name = "ShipDate", Required = (Boolean)false)]
+        [Normal.Column(Name = "ShipDate", Required = false)]
         public DateTime? Shipdate
         {
           get
@@ -73,7 +73,7 @@ namespace TestWinformHelper
 		  }
         }
         private short _status;
-        [Normal.Column(Name = "Status", Required = (Boolean)true)]
+        [Normal.Column(Name = "Status", Required = true)]
         public short Status
         {
           get
@@ -86,7 +86,7 @@ namespace TestWinformHelper
 		  }
         }
         private bool _onlineorderflag;
-        [Normal.Column(Name = "OnlineOrderFlag", Required = (Boolean)true)]
+        [Normal.Column(Name = "OnlineOrderFlag", Required = true)]
         public bool Onlineorderflag
         {
           get
@@ -112,7 +112,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _purchaseordernumber;
-        [Normal.Column(Name = "PurchaseOrderNumber", Required = (Boolean)false)]
+        [Normal.Column(Name = "PurchaseOrderNumber", Required = false)]
         public string Purchaseordernumber
         {
           get
@@ -125,7 +125,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _accountnumber;
-        [Normal.Column(Name = "AccountNumber", Required = (Boolean)false)]
+        [Normal.Column(Name = "AccountNumber", Required = false)]
         public string Accountnumber
         {
           get
@@ -151,7 +151,7 @@ namespace TestWinformHelper
 		  }
         }
         private int _contactid;
-        [Normal.Column(Name = "ContactID", Required = (Boolean)true)]
+        [Normal.Column(Name = "ContactID", Required = true)]
         public int Contactid
         {
           get
@@ -177,7 +177,7 @@ namespace TestWinformHelper
 		  }
         }
         private int? _territoryid;
-        [Normal.Column(Name = "TerritoryID", Required = (Boolean)false)]
+        [Normal.Column(Name = "TerritoryID", Required = false)]
         public int? Territoryid
         {
           get
@@ -190,7 +190,7 @@ namespace TestWinformHelper
 		  }
         }
         private int _billtoaddressid;
-        [Normal.Column(Name = "BillToAddressID", Required = (Boolean)true)]
+        [Normal.Column(Name = "BillToAddressID", Required = true)]
         public int Billtoaddressid
         {
           get
@@ -203,7 +203,7 @@ namespace TestWinformHelper
 		  }
         }
         private int _shiptoaddressid;
-        [Normal.Column(Name = "ShipToAddressID", Required = (Boolean)true)]
+        [Normal.Column(Name = "ShipToAddressID", Required = true)]
         public int Shiptoaddressid
         {
           get
@@ -216,7 +216,7 @@ namespace TestWinformHelper
 		  }
         }
         private int _shipmethodid;
-        [Normal.Column(Name = "ShipMethodID", Required = (Boolean)true)]
+        [Normal.Column(Name = "ShipMethodID", Required = true)]
         public int Shipmethodid
         {
           get
@@ -229,7 +229,7 @@ namespace TestWinformHelper
 		  }
         }
         private int? _creditcardid;
-        [Normal.Column(Name = "CreditCardID", Required = (Boolean)false)]
+        [Normal.Column(Name = "CreditCardID", Required = false)]
         public int? Creditcardid
         {
           get
@@ -242,7 +242,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _creditcardapprovalcode;
-        [Normal.Column(Name = "CreditCardApprovalCode", Required = (Boolean)false)]
+        [Normal.Column(Name = "CreditCardApprovalCode", Required = false)]
         public string Creditcardapprovalcode
         {
           get
@@ -255,7 +255,7 @@ namespace TestWinformHelper
 		  }
         }
         private int? _currencyrateid;
-        [Normal.Column(Name = "CurrencyRateID", Required = (Boolean)false)]
+        [Normal.Column(Name = "CurrencyRateID", Required = false)]
         public int? Currencyrateid
         {
           get
@@ -268,7 +268,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _subtotal;
-        [Normal.Column(Name = "SubTotal", Required = (Boolean)true)]
+        [Normal.Column(Name = "SubTotal", Required = true)]
         public decimal Subtotal
         {
           get
@@ -281,7 +281,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _taxamt;
-        [Normal.Column(Name = "TaxAmt", Required = (Boolean)true)]
+        [Normal.Column(Name = "TaxAmt", Required = true)]
         public decimal Taxamt
         {
           get
@@ -294,7 +294,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _freight;
-        [Normal.Column(Name = "Freight", Required = (Boolean)true)]
+        [Normal.Column(Name = "Freight", Required = true)]
         public decimal Freight
         {
           get
@@ -307,7 +307,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _totaldue;
-        [Normal.Column(Name = "TotalDue", Required = (Boolean)true)]
+        [Normal.Column(Name = "TotalDue", Required = true)]
         public decimal Totaldue
         {
           get
@@ -320,7 +320,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _comment;
-        [Normal.Column(Name = "Comment", Required = (Boolean)false)]
+        [Normal.Column(Name = "Comment", Required = false)]
         public string Comment
         {
           get
@@ -346,7 +346,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _modifieddate;
-        [Normal.Column(Name = "ModifiedDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "ModifiedDate", Required = true)]
         public DateTime Modifieddate
         {
           get

@@ -21,7 +21,7 @@ namespace TestWinformHelper
 		  }
         }
         private int? _territoryid;
-        [Normal.Column(Name = "TerritoryID", Required = (Boolean)false)]
+        [Normal.Column(Name = "TerritoryID", Required = false)]
         public int? Territoryid
         {
           get
@@ -34,7 +34,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _salesquota;
-        [Normal.Column(Name = "SalesQuota", Required = (Boolean)false)]
+        [Normal.Column(Name = "SalesQuota", Required = false)]
         public decimal Salesquota
         {
           get
@@ -47,7 +47,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _bonus;
-        [Normal.Column(Name = "Bonus", Required = (Boolean)true)]
+        [Normal.Column(Name = "Bonus", Required = true)]
         public decimal Bonus
         {
           get
@@ -60,7 +60,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _commissionpct;
-        [Normal.Column(Name = "CommissionPct", Required = (Boolean)true)]
+        [Normal.Column(Name = "CommissionPct", Required = true)]
         public decimal Commissionpct
         {
           get
@@ -73,7 +73,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _salesytd;
-        [Normal.Column(Name = "SalesYTD", Required = (Boolean)true)]
+        [Normal.Column(Name = "SalesYTD", Required = true)]
         public decimal Salesytd
         {
           get
@@ -86,7 +86,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _saleslastyear;
-        [Normal.Column(Name = "SalesLastYear", Required = (Boolean)true)]
+        [Normal.Column(Name = "SalesLastYear", Required = true)]
         public decimal Saleslastyear
         {
           get
@@ -112,7 +112,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _modifieddate;
-        [Normal.Column(Name = "ModifiedDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "ModifiedDate", Required = true)]
         public DateTime Modifieddate
         {
           get

@@ -34,7 +34,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _salesquota;
-        [Normal.Column(Name = "SalesQuota", Required = (Boolean)true)]
+        [Normal.Column(Name = "SalesQuota", Required = true)]
         public decimal Salesquota
         {
           get
@@ -60,7 +60,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _modifieddate;
-        [Normal.Column(Name = "ModifiedDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "ModifiedDate", Required = true)]
         public DateTime Modifieddate
         {
           get

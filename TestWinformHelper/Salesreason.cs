@@ -21,7 +21,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _name;
-        [Normal.Column(Name = "Name", Required = (Boolean)true)]
+        [Normal.Column(Name = "Name", Required = true)]
         public string Name
         {
           get
@@ -34,7 +34,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _reasontype;
-        [Normal.Column(Name = "ReasonType", Required = (Boolean)true)]
+        [Normal.Column(Name = "ReasonType", Required = true)]
         public string Reasontype
         {
           get
@@ -47,7 +47,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _modifieddate;
-        [Normal.Column(Name = "ModifiedDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "ModifiedDate", Required = true)]
         public DateTime Modifieddate
         {
           get

@@ -47,7 +47,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _taxrate;
-        [Normal.Column(Name = "TaxRate", Required = (Boolean)true)]
+        [Normal.Column(Name = "TaxRate", Required = true)]
         public decimal Taxrate
         {
           get
@@ -60,7 +60,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _name;
-        [Normal.Column(Name = "Name", Required = (Boolean)true)]
+        [Normal.Column(Name = "Name", Required = true)]
         public string Name
         {
           get
@@ -86,7 +86,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _modifieddate;
-        [Normal.Column(Name = "ModifiedDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "ModifiedDate", Required = true)]
         public DateTime Modifieddate
         {
           get

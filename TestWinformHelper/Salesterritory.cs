@@ -34,7 +34,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _countryregioncode;
-        [Normal.Column(Name = "CountryRegionCode", Required = (Boolean)true)]
+        [Normal.Column(Name = "CountryRegionCode", Required = true)]
         public string Countryregioncode
         {
           get
@@ -47,7 +47,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _group;
-        [Normal.Column(Name = "Group", Required = (Boolean)true)]
+        [Normal.Column(Name = "Group", Required = true)]
         public string Group
         {
           get
@@ -60,7 +60,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _salesytd;
-        [Normal.Column(Name = "SalesYTD", Required = (Boolean)true)]
+        [Normal.Column(Name = "SalesYTD", Required = true)]
         public decimal Salesytd
         {
           get
@@ -73,7 +73,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _saleslastyear;
-        [Normal.Column(Name = "SalesLastYear", Required = (Boolean)true)]
+        [Normal.Column(Name = "SalesLastYear", Required = true)]
         public decimal Saleslastyear
         {
           get
@@ -86,7 +86,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _costytd;
-        [Normal.Column(Name = "CostYTD", Required = (Boolean)true)]
+        [Normal.Column(Name = "CostYTD", Required = true)]
         public decimal Costytd
         {
           get
@@ -99,7 +99,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _costlastyear;
-        [Normal.Column(Name = "CostLastYear", Required = (Boolean)true)]
+        [Normal.Column(Name = "CostLastYear", Required = true)]
         public decimal Costlastyear
         {
           get
@@ -125,7 +125,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _modifieddate;
-        [Normal.Column(Name = "ModifiedDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "ModifiedDate", Required = true)]
         public DateTime Modifieddate
         {
           get

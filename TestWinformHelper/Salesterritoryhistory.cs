@@ -47,7 +47,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime? _enddate;
-        [Normal.Column(Name = "EndDate", Required = (Boolean)false)]
+        [Normal.Column(Name = "EndDate", Required = false)]
         public DateTime? Enddate
         {
           get
@@ -73,7 +73,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _modifieddate;
-        [Normal.Column(Name = "ModifiedDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "ModifiedDate", Required = true)]
         public DateTime Modifieddate
         {
           get

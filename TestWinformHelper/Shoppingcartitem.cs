@@ -35,7 +35,7 @@ namespace TestWinformHelper
 		  }
         }
         private int _quantity;
-        [Normal.Column(Name = "Quantity", Required = (Boolean)true)]
+        [Normal.Column(Name = "Quantity", Required = true)]
         public int Quantity
         {
           get
@@ -61,7 +61,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _datecreated;
-        [Normal.Column(Name = "DateCreated", Required = (Boolean)true)]
+        [Normal.Column(Name = "DateCreated", Required = true)]
         public DateTime Datecreated
         {
           get
@@ -74,7 +74,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _modifieddate;
-        [Normal.Column(Name = "ModifiedDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "ModifiedDate", Required = true)]
         public DateTime Modifieddate
         {
           get

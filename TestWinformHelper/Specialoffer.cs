@@ -22,7 +22,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _description;
-        [Normal.Column(Name = "Description", Required = (Boolean)true)]
+        [Normal.Column(Name = "Description", Required = true)]
         public string Description
         {
           get
@@ -35,7 +35,7 @@ namespace TestWinformHelper
 		  }
         }
         private decimal _discountpct;
-        [Normal.Column(Name = "DiscountPct", Required = (Boolean)true)]
+        [Normal.Column(Name = "DiscountPct", Required = true)]
         public decimal Discountpct
         {
           get
@@ -48,7 +48,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _type;
-        [Normal.Column(Name = "Type", Required = (Boolean)true)]
+        [Normal.Column(Name = "Type", Required = true)]
         public string Type
         {
           get
@@ -61,7 +61,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _category;
-        [Normal.Column(Name = "Category", Required = (Boolean)true)]
+        [Normal.Column(Name = "Category", Required = true)]
         public string Category
         {
           get
@@ -74,7 +74,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _startdate;
-        [Normal.Column(Name = "StartDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "StartDate", Required = true)]
         public DateTime Startdate
         {
           get
@@ -87,7 +87,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _enddate;
-        [Normal.Column(Name = "EndDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "EndDate", Required = true)]
         public DateTime Enddate
         {
           get
@@ -100,7 +100,7 @@ namespace TestWinformHelper
 		  }
         }
         private int _minqty;
-        [Normal.Column(Name = "MinQty", Required = (Boolean)true)]
+        [Normal.Column(Name = "MinQty", Required = true)]
         public int Minqty
         {
           get
@@ -113,7 +113,7 @@ namespace TestWinformHelper
 		  }
         }
         private int? _maxqty;
-        [Normal.Column(Name = "MaxQty", Required = (Boolean)false)]
+        [Normal.Column(Name = "MaxQty", Required = false)]
         public int? Maxqty
         {
           get
@@ -139,7 +139,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _modifieddate;
-        [Normal.Column(Name = "ModifiedDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "ModifiedDate", Required = true)]
         public DateTime Modifieddate
         {
           get

@@ -22,7 +22,7 @@ namespace TestWinformHelper
 		  }
         }
         private string _name;
-        [Normal.Column(Name = "Name", Required = (Boolean)true)]
+        [Normal.Column(Name = "Name", Required = true)]
         public string Name
         {
           get
@@ -74,7 +74,7 @@ namespace TestWinformHelper
 		  }
         }
         private DateTime _modifieddate;
-        [Normal.Column(Name = "ModifiedDate", Required = (Boolean)true)]
+        [Normal.Column(Name = "ModifiedDate", Required = true)]
         public DateTime Modifieddate
         {
           get
