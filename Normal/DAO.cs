@@ -142,7 +142,7 @@ namespace Normal
 
         public void Insert(T ObjectToBeInserted)
         {
-            this.Insert(ObjectToBeInserted, (DbTransaction)null);
+            this.Insert(ObjectToBeInserted, null);
         }
 
         public void Insert(T ObjectToBeInserted, DbTransaction trn)
@@ -200,16 +200,15 @@ namespace Normal
                             object[] attrs = property.GetCustomAttributes(typeof(Id), true);
                             foreach (Object att in attrs)
                             {
-                                long value = 0;
-                                value = (readerMax[counter] == DBNull.Value ? 0 : Convert.ToInt64(readerMax[counter])) + 1;
+                                long value = (readerMax[counter] == DBNull.Value ? 0 : Convert.ToInt64(readerMax[counter])) + 1;
                                 counter++;
 
                                 if (property.PropertyType.ToString() == typeof(short).ToString())
-                                    ObjectToBeInserted.GetType().InvokeMember(property.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.SetProperty, null, ObjectToBeInserted, new object[] { Convert.ToInt16((value)) });
+                                    ObjectToBeInserted.GetType().InvokeMember(property.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.SetProperty, null, ObjectToBeInserted, new object[] { Convert.ToInt16(value) });
                                 if (property.PropertyType.ToString() == typeof(int).ToString())
-                                    ObjectToBeInserted.GetType().InvokeMember(property.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.SetProperty, null, ObjectToBeInserted, new object[] { Convert.ToInt32((value)) });
+                                    ObjectToBeInserted.GetType().InvokeMember(property.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.SetProperty, null, ObjectToBeInserted, new object[] { Convert.ToInt32(value) });
                                 if (property.PropertyType.ToString() == typeof(long).ToString())
-                                    ObjectToBeInserted.GetType().InvokeMember(property.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.SetProperty, null, ObjectToBeInserted, new object[] { Convert.ToInt64((value)) });
+                                    ObjectToBeInserted.GetType().InvokeMember(property.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.SetProperty, null, ObjectToBeInserted, new object[] { Convert.ToInt64(value) });
                                                                 
                             }
                         }
@@ -275,7 +274,7 @@ namespace Normal
 
                 cmd.ExecuteNonQuery();
                 
-                if (Convert.ToString(cmdGetKeyGenerated) != "")
+                if (cmdGetKeyGenerated != "")
                 {
                     cmd.Parameters.Clear();
                     cmd.CommandText = cmdGetKeyGenerated;
@@ -308,7 +307,7 @@ namespace Normal
 
         public void Update(T ObjectToBeUpdated)
         {
-            this.Update(ObjectToBeUpdated, (DbTransaction)null);
+            this.Update(ObjectToBeUpdated, null);
         }
 
         public void Update(T ObjectToBeUpdated, DbTransaction trn)
@@ -405,7 +404,7 @@ namespace Normal
 
         public void Delete(Object[] id)
         {
-            this.Delete(id, (DbTransaction) null);
+            this.Delete(id, null);
         }
 
         public void Delete(Object[] id, DbTransaction trn)
@@ -623,7 +622,7 @@ namespace Normal
 
                 if (PageSize != 0)
                 {
-                    NumberOfPages = (long)(NumberOfPages / PageSize) + ((NumberOfPages % PageSize == 0) ? 0 : 1);
+                    NumberOfPages = NumberOfPages / PageSize + ((NumberOfPages % PageSize == 0) ? 0 : 1);
                 }
 
                 StringBuilder sb = new StringBuilder();
@@ -720,8 +719,6 @@ namespace Normal
         protected void GetSql(Type Clazz, StringBuilder sbSql, bool DoNotIncludeId)
         {
             bool insertFoundField = false;
-
-            Object autoNumberAttribute = this.GetAutoNumberAttribute();
 
             foreach (PropertyInfo property in Clazz.GetProperties())
             {
@@ -914,9 +911,7 @@ namespace Normal
                 Connect(_connection);
             try
             {
-                long numberOfRecords = Convert.ToInt64(cmdCount.ExecuteScalar());
-
-                return numberOfRecords;
+                return Convert.ToInt64(cmdCount.ExecuteScalar());
             }
             finally
             {
@@ -1075,8 +1070,6 @@ namespace Normal
 
         protected void FillParameters(DbCommand cmdReferred, T ObjectReferred, bool DoNotIncludeId)
         {
-            AutoNumber autoNumberAttribute = this.GetAutoNumberAttribute();
-
             foreach (PropertyInfo property in typeof(T).GetProperties())
             {
                 object[] attrs = property.GetCustomAttributes(typeof(Id), true);                

@@ -1,5 +1,4 @@
 using System;
-using System.Data.Common;
 using System.Runtime.Remoting.Proxies;
 using System.Runtime.Remoting.Messaging;
 using System.Reflection;
@@ -36,7 +35,7 @@ namespace Normal
                 if (methInfo.Name.StartsWith("get_") || methInfo.Name.StartsWith("set_"))
                 {
                     DAO<Object> dao = new DAO<Object>(_connectionString, _providerName);
-                    Object oret = dao.FindById(new Object[] { _id }, _instance.GetType(), (DbTransaction)null);
+                    Object oret = dao.FindById(new Object[] { _id }, _instance.GetType(), null);
                     if (oret != null)
                     {
                         _instance = oret;
@@ -48,12 +47,12 @@ namespace Normal
 
 
             //execute the method on the object
-            Object returnValue = methInfo.Invoke((_instance),
+            Object returnValue = methInfo.Invoke(_instance,
                 (methInfo.Attributes & MethodAttributes.SpecialName) == MethodAttributes.SpecialName ? message.InArgs : message.Args);
 
 
             return new ReturnMessage(returnValue, message.Args,
-                message.Args.Length, message.LogicalCallContext, (IMethodCallMessage)message);
+                message.Args.Length, message.LogicalCallContext, message);
         }
 
 

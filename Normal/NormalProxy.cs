@@ -99,15 +99,15 @@ namespace Normal
                 cmd.CommandText = cmdText;
                 DbDataReader dtrFill = cmd.ExecuteReader();
 
-                DAO<Object> obj = new DAO<object>(_connectionString, _providerName);
+                DAO<Object> dao = new DAO<object>(_connectionString, _providerName);
                 while (dtrFill.Read())
                 {
                     List<object> Fields = new List<object>();
                     for (int i = 0; i < dtrFill.FieldCount; i++)
                     {
-                        Fields.Add(dtrFill.GetValue(i) as object);
+                        Fields.Add(dtrFill.GetValue(i));
                     }
-                    object oThis = obj.FindById(Fields.ToArray(), items, null);
+                    object oThis = dao.FindById(Fields.ToArray(), items, null);
 
                     result.GetType().InvokeMember("Add", BindingFlags.InvokeMethod, null, result, new object[] { oThis });
                 }
