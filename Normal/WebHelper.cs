@@ -96,7 +96,7 @@ namespace Normal
                     foreach (ListItem i in ((DropDownList)control).Items)
                     {
                         i.Selected = false;
-                        if (i.Value.ToString() == proValue.ToString())
+                        if (i.Value == proValue.ToString())
                         {
                             i.Selected = true;
                         }
@@ -151,17 +151,17 @@ namespace Normal
             }
 
             foreach (Attribute item in propInfo.PropertyType.GetCustomAttributes(typeof(Table), true)) {
-                object T = TheObject.GetType().InvokeMember(PropertyName, BindingFlags.GetProperty, null, TheObject, null);
-                if (T == null && Convert.ToString(TheValue) != "") {
-                    T = Activator.CreateInstance(propInfo.PropertyType);
-                    TheObject.GetType().InvokeMember(PropertyName, BindingFlags.SetProperty, null, TheObject, new object[] { T });
+                object related = TheObject.GetType().InvokeMember(PropertyName, BindingFlags.GetProperty, null, TheObject, null);
+                if (related == null && Convert.ToString(TheValue) != "") {
+                    related = Activator.CreateInstance(propInfo.PropertyType);
+                    TheObject.GetType().InvokeMember(PropertyName, BindingFlags.SetProperty, null, TheObject, new object[] { related });
                 }
-                if (T != null) {
-                    foreach (PropertyInfo piT in T.GetType().GetProperties()) {
-                        foreach (Attribute itemT in piT.GetCustomAttributes(typeof(Id), true)) {
-                            TheValue = SetFormattedValue((string)TheValue, piT);
+                if (related != null) {
+                    foreach (PropertyInfo piRelated in related.GetType().GetProperties()) {
+                        foreach (Attribute itemRelated in piRelated.GetCustomAttributes(typeof(Id), true)) {
+                            TheValue = SetFormattedValue((string)TheValue, piRelated);
                             if (Convert.ToString(TheValue) != "") {
-                                T.GetType().InvokeMember(piT.Name, BindingFlags.SetProperty, null, T, new object[] { TheValue });
+                                related.GetType().InvokeMember(piRelated.Name, BindingFlags.SetProperty, null, related, new object[] { TheValue });
                                 return;
                             }
                             return;
