@@ -37,7 +37,7 @@ namespace TestWinformHelper {
 			this.FirstName = new System.Windows.Forms.TextBox();
 			this.label2 = new System.Windows.Forms.Label();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			LastName = new System.Windows.Forms.TextBox();
+			this.LastName = new System.Windows.Forms.TextBox();
 			this.label3 = new System.Windows.Forms.Label();
 			this.groupBox1.SuspendLayout();
 			this.SuspendLayout();
